@@ -1,0 +1,66 @@
+/*
+ * Computes the reflected CRC-32 with polynomial 0xEDB88320, initial value 0xFFFFFFFF and a final
+ * inversion, using a 256-entry table that the private constructor builds once. One lazily created
+ * instance is shared through GetInatance.
+ */
+using System;
+
+namespace FirmwareHeaderBuilder.Model
+{
+    class CRC32
+    {
+        private static CRC32 inatance;
+        private UInt64[] crc32Table;
+
+        public static CRC32 GetInatance()
+        {
+            if (inatance == null)
+                inatance = new CRC32();
+
+            return inatance;
+        }
+
+        private CRC32()
+        {
+            crc32Table = new UInt64[256];
+            GetCRC32Table();
+        }
+
+        public UInt64 Calculate(Byte[] dataArray, Int32 length)
+        {
+            UInt64 crcValue = 0xFFFFFFFF;
+
+            for (Int32 i = 0; i < length; i++)
+            {
+                // Each step XORs the running value's low byte with the data byte to pick a table
+                // entry, then XORs that entry with the value shifted right by 8. Values never
+                // exceed 32 bits despite the UInt64 type.
+                crcValue = ((UInt64)(crcValue >> 8) ^ crc32Table[((UInt64)crcValue & 0xFF) ^ dataArray[i]]);
+            }
+
+            return (crcValue ^ 0xFFFFFFFF);
+        }
+
+        private void GetCRC32Table()
+        {
+            for (Int32 i = 0; i < 256; i++)
+            {
+                UInt64 nTemp = (UInt64)i;
+
+                for (Int32 nJ = 8; nJ > 0; nJ--)
+                {
+                    if ((nTemp & 1) == 1)
+                    {
+                        nTemp = ((UInt64)(nTemp >> 1) ^ (UInt64)0xEDB88320);
+                    }
+                    else
+                    {
+                        nTemp = (UInt64)(nTemp >> 1);
+                    }
+                }
+
+                crc32Table[i] = nTemp;
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace FirmwareHeaderBuilder.Model.ModelNaming
+{
+    class Customization
+    {
+    }
+}
