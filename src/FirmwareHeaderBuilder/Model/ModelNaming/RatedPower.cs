@@ -11,7 +11,7 @@ namespace FirmwareHeaderBuilder.Model.ModelNaming
         public static RatedPower R700 = new RatedPower("700", "7kW (AC 220V with 32A)");
         public static RatedPower R251 = new RatedPower("251", "25kW");
         public static RatedPower R301 = new RatedPower("301", "30kW");
-        public static RatedPower R362 = new RatedPower("360", "360kW");
+        public static RatedPower R362 = new RatedPower("362", "360kW");
 
         public static IEnumerable<RatedPower> List
         {
