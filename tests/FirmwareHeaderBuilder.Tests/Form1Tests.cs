@@ -95,8 +95,8 @@ namespace FirmwareHeaderBuilder.Tests
 
                     timer.Stop();
                     ComboBox[] comboBoxes = dialog.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ToArray();
-                    fileType = comboBoxes.Single(c => c.Items.Count == OpenDialogFilter.List.Count()).Text;
-                    comboBoxes.Single(c => c.Items.Count != OpenDialogFilter.List.Count()).Text = path;
+                    fileType = comboBoxes.Single(c => c.DropDownStyle == ComboBoxStyle.DropDownList).Text;
+                    comboBoxes.Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                     dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
                 };
                 timer.Start();
