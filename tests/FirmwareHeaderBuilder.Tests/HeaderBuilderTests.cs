@@ -25,6 +25,13 @@ namespace FirmwareHeaderBuilder.Tests
             return builder.SelectImageType(ImageType.CSU30_UserConfig.Index);
         }
 
+        private static String BuildImage(HeaderBuilder builder, String path)
+        {
+            Prepare(builder, path, Model);
+            builder.Build();
+            return Path.Combine(Path.GetDirectoryName(path), "fw_" + Model + Path.GetExtension(path));
+        }
+
         [Fact]
         public void CRC32GivesTheStandardCheckValue()
         {
@@ -67,9 +74,7 @@ namespace FirmwareHeaderBuilder.Tests
         {
             String path = TestImage.Write("fw.hex", 500);
             HeaderBuilder builder = new HeaderBuilder();
-            Prepare(builder, path, Model);
-            builder.Build();
-            String builtPath = Path.Combine(Path.GetDirectoryName(path), "fw_" + Model + ".hex");
+            String builtPath = BuildImage(builder, path);
 
             Assert.Equal(ErrorCode.NoError, Prepare(builder, builtPath, "ACYE35010000AB"));
             Assert.Equal(ErrorCode.BuiltSuccess, builder.Build());
@@ -125,9 +130,7 @@ namespace FirmwareHeaderBuilder.Tests
         {
             String path = TestImage.Write("fw.bin", 200);
             HeaderBuilder builder = new HeaderBuilder();
-            Prepare(builder, path, Model);
-            builder.Build();
-            String builtPath = Path.Combine(Path.GetDirectoryName(path), "fw_" + Model + ".bin");
+            String builtPath = BuildImage(builder, path);
             Byte[] built = File.ReadAllBytes(builtPath);
 
             built[100] ^= 0xFF;
