@@ -76,6 +76,7 @@ namespace FirmwareHeaderBuilder.Tests
             Assert.False(SystemID.TryParse("XXYE251JEFU0P0SN00123", out systemID));
             Assert.False(SystemID.TryParse("DSYE251JEFU0P", out systemID));
             Assert.False(SystemID.TryParse((Byte[])null, out systemID));
+            Assert.False(SystemID.TryParse((String)null, out systemID));
         }
 
         [Fact]
@@ -103,13 +104,15 @@ namespace FirmwareHeaderBuilder.Tests
 
             Assert.Equal(ConnectorTypeCategory.None, ConnectorType.None.ToCategory());
             Assert.Equal(ConnectorTypeCategory.AC, ConnectorType.N1.ToCategory());
+            Assert.Equal(ConnectorTypeCategory.AC, ConnectorType.N3.ToCategory());
             Assert.Equal(ConnectorTypeCategory.CHadeMO, ConnectorType.K.ToCategory());
+            Assert.Equal(ConnectorTypeCategory.CHadeMO, ConnectorType.L.ToCategory());
             Assert.Equal(ConnectorTypeCategory.CCS1, ConnectorType.V.ToCategory());
             Assert.Equal(ConnectorTypeCategory.CCS2, ConnectorType.P.ToCategory());
             Assert.Equal(ConnectorTypeCategory.GBT, ConnectorType.G.ToCategory());
+            Assert.Equal(ConnectorTypeCategory.GBT, ConnectorType.B.ToCategory());
             Assert.Equal(ConnectorTypeCategory.ChaoJi, ConnectorType.C.ToCategory());
             Assert.Equal(ConnectorTypeCategory.Wireless, ConnectorType.W.ToCategory());
-            Assert.Equal(ConnectorTypeCategory.Unknown, ConnectorType.N3.ToCategory());
             Assert.Equal(ConnectorTypeCategory.Unknown, ((ConnectorType)null).ToCategory());
         }
     }

@@ -97,7 +97,7 @@ namespace FirmwareHeaderBuilder.Tests
 
             builder.InputModelName(Model);
             Assert.Equal(ErrorCode.ImageTypeIndexNotExist, builder.SelectImageType(24));
-            Assert.Equal(ErrorCode.MemoryAllocationError, builder.Build());
+            Assert.Equal(ErrorCode.ImageTypeIndexNotExist, builder.Build());
 
             builder.SelectImageType(0);
             Directory.CreateDirectory(Path.Combine(Path.GetDirectoryName(path), "fw_" + Model + ".bin"));

@@ -50,6 +50,9 @@ namespace FirmwareHeaderBuilder.Controller
             if (!isModelNameReady)
                 return ErrorCode.ModelNameNotReady;
 
+            if (imageType == null)
+                return ErrorCode.ImageTypeIndexNotExist;
+
             Byte[] header1Array = new Byte[16];
             Byte[] header2Array = new Byte[16];
             Byte[] header3Array = new Byte[16];
@@ -73,9 +76,7 @@ namespace FirmwareHeaderBuilder.Controller
                 Array.Copy(modelNameArray, 0, header1Array, 0, modelNameArray.Length);
                 imgLenArray = GetImgLenBytes(imageDataArray);
                 createTimeArray = GetCreateTimeBytes();
-                // Only the two ready flags are checked above, but the type code from
-                // SelectImageType is needed too; any exception inside this block, including one
-                // from a missing type, is reported as MemoryAllocationError.
+                // Any exception inside this block is reported as MemoryAllocationError.
                 Array.Copy(imageType.CodeArray, 0, header2Array, 0, 4);
                 Array.Copy(imgLenArray, 0, header2Array, 4, 4);
                 // The 10-character timestamp spans two blocks: its eight date characters fill
@@ -113,7 +114,7 @@ namespace FirmwareHeaderBuilder.Controller
                 if (String.IsNullOrEmpty(ext))
                     destPath = fileFullPath + "_" + modelName;
                 else
-                    destPath = fileFullPath.Replace(ext, "_" + modelName + ext);
+                    destPath = Path.ChangeExtension(fileFullPath, null) + "_" + modelName + ext;
 
                 // A failure while resolving the path or writing the file is reported as
                 // BuiltFileError.
@@ -359,7 +360,7 @@ namespace FirmwareHeaderBuilder.Controller
                 {
                     try
                     {
-                        modelNameArray = Encoding.ASCII.GetBytes(name);
+                        modelNameArray = Encoding.GetEncoding("us-ascii", EncoderFallback.ExceptionFallback, DecoderFallback.ExceptionFallback).GetBytes(name);
                         modelName = name;
                         isModelNameReady = true;
                     }

@@ -145,7 +145,7 @@ namespace GalteVan.Lib
         /// </remarks>
         public int GetConnectorViewIndex(int arrayIndex)
         {
-            if (arrayIndex < 0 || arrayIndex > 3)
+            if (arrayIndex < 0 || arrayIndex > 2)
             {
                 throw new Exception("connector Array index out of range");
             }
@@ -205,7 +205,7 @@ namespace GalteVan.Lib
         {
             int number;
             if (!int.TryParse(fromStr, out number)
-                && number > 0)
+                || number < 0)
                 return -1;
             decimal significantNumber = number / 10;
             int digitNumber = number % 10;

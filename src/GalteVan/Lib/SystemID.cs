@@ -47,7 +47,7 @@ namespace GalteVan.Lib
             SystemID _temp = new SystemID();
 
             _temp.sourceString = byteString;
-            if (_temp.sourceString.Length < 14)
+            if (_temp.sourceString == null || _temp.sourceString.Length < 14)
                 return false;
 
             ModelName _modelName;
@@ -93,7 +93,7 @@ namespace GalteVan.Lib
 
         public override bool Equals(object obj)
         {
-            return obj.ToString() == ToString();
+            return obj != null && obj.ToString() == ToString();
         }
 
         public override int GetHashCode()

@@ -20,10 +20,17 @@ namespace GalteVan.Lib.Convert
                 case '0':
                     return ConnectorTypeCategory.None;
                 case '1':
+                case '2':
+                case '3':
+                case '4':
+                case '5':
+                case '6':
+                case '7':
                 case '8':
                     return ConnectorTypeCategory.AC;
                 case 'J':
                 case 'K':
+                case 'L':
                     return ConnectorTypeCategory.CHadeMO;
                 case 'N':
                 case 'R':
@@ -38,6 +45,9 @@ namespace GalteVan.Lib.Convert
                 case 'P':
                     return ConnectorTypeCategory.CCS2;
                 case 'G':
+                case 'B':
+                case 'H':
+                case 'A':
                     return ConnectorTypeCategory.GBT;
                 case 'C':
                     return ConnectorTypeCategory.ChaoJi;
