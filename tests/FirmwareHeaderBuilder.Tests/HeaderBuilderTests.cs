@@ -37,7 +37,7 @@ namespace FirmwareHeaderBuilder.Tests
         {
             Byte[] data = Encoding.ASCII.GetBytes("123456789");
 
-            Assert.Equal(0xCBF43926UL, CRC32.GetInatance().Calculate(data, data.Length));
+            Assert.Equal(0xCBF43926UL, CRC32.GetInstance().Calculate(data, data.Length));
         }
 
         [Fact]
@@ -62,7 +62,7 @@ namespace FirmwareHeaderBuilder.Tests
             Assert.Contains(Encoding.ASCII.GetString(built, 24, 10), new[] { before, after });
 
             Byte[] checkedBytes = Part(built, 0, 34).Concat(image).ToArray();
-            UInt64 crc = CRC32.GetInatance().Calculate(checkedBytes, checkedBytes.Length);
+            UInt64 crc = CRC32.GetInstance().Calculate(checkedBytes, checkedBytes.Length);
             Assert.Equal(new Byte[] { (Byte)(crc >> 24), (Byte)(crc >> 16), (Byte)(crc >> 8), (Byte)crc }, Part(built, 34, 4));
             Assert.All(Part(built, 38, 10), b => Assert.Equal(0xFF, b));
             Assert.Equal(image, Part(built, 48, 1000));

@@ -33,7 +33,7 @@ namespace FirmwareHeaderBuilder.Controller
             modelNameArray = null;
             isModelNameReady = false;
             modelName = "";
-            crc32Handler = CRC32.GetInatance();
+            crc32Handler = CRC32.GetInstance();
         }
 
         /// <summary>
@@ -386,9 +386,9 @@ namespace FirmwareHeaderBuilder.Controller
         /// Stores whatever ImageType.Parse returns, so an unknown index also erases any earlier
         /// valid type.
         /// </summary>
-        public ErrorCode SelectImageType(UInt16 imaTypeIndex)
+        public ErrorCode SelectImageType(UInt16 imageTypeIndex)
         {
-            imageType = ImageType.Parse(imaTypeIndex);
+            imageType = ImageType.Parse(imageTypeIndex);
 
             return imageType == null ? ErrorCode.ImageTypeIndexNotExist : ErrorCode.NoError;
         }

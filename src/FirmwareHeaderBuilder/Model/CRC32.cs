@@ -1,7 +1,7 @@
 /*
  * Computes the reflected CRC-32 with polynomial 0xEDB88320, initial value 0xFFFFFFFF and a final
  * inversion, using a 256-entry table that the private constructor builds once. One lazily created
- * instance is shared through GetInatance.
+ * instance is shared through GetInstance.
  */
 using System;
 
@@ -9,15 +9,15 @@ namespace FirmwareHeaderBuilder.Model
 {
     class CRC32
     {
-        private static CRC32 inatance;
+        private static CRC32 instance;
         private UInt64[] crc32Table;
 
-        public static CRC32 GetInatance()
+        public static CRC32 GetInstance()
         {
-            if (inatance == null)
-                inatance = new CRC32();
+            if (instance == null)
+                instance = new CRC32();
 
-            return inatance;
+            return instance;
         }
 
         private CRC32()
