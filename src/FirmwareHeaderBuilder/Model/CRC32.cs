@@ -35,7 +35,7 @@ namespace FirmwareHeaderBuilder.Model
                 // Each step XORs the running value's low byte with the data byte to pick a table
                 // entry, then XORs that entry with the value shifted right by 8. Values never
                 // exceed 32 bits despite the UInt64 type.
-                crcValue = ((UInt64)(crcValue >> 8) ^ crc32Table[((UInt64)crcValue & 0xFF) ^ dataArray[i]]);
+                crcValue = ((crcValue >> 8) ^ crc32Table[(crcValue & 0xFF) ^ dataArray[i]]);
             }
 
             return (crcValue ^ 0xFFFFFFFF);
@@ -51,11 +51,11 @@ namespace FirmwareHeaderBuilder.Model
                 {
                     if ((nTemp & 1) == 1)
                     {
-                        nTemp = ((UInt64)(nTemp >> 1) ^ (UInt64)0xEDB88320);
+                        nTemp = ((nTemp >> 1) ^ 0xEDB88320);
                     }
                     else
                     {
-                        nTemp = (UInt64)(nTemp >> 1);
+                        nTemp = (nTemp >> 1);
                     }
                 }
 
